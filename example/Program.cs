@@ -111,8 +111,9 @@ public static class Program
 		object[] values = new object[parameters.Length];
 		for (int p = 0; p < parameters.Length; p++)
 		{
+			// ARG is the first; the rest take their defaults, or nothing, as Unity hands them in.
 			values[p] = p == 0 && arg != null ? Read(arg, parameters[p].ParameterType) : parameters[p].HasDefaultValue ? parameters[p].DefaultValue : null;
-			if (values[p] == null)
+			if (p == 0 && values[p] == null && (arg != null || !parameters[p].HasDefaultValue))
 			{
 				Console.WriteLine(method + " takes a " + parameters[p].ParameterType.Name + (arg == null ? "" : ", not " + arg));
 				return;
@@ -172,7 +173,7 @@ public static class Program
 			for (Transform t = g.transform.parent; t != null; t = t.parent)
 				path = t.name + "/" + path;
 			string shown = string.Join(" ", g.components.Select(c => c.Describe()).Where(d => d != null));
-			Console.WriteLine(path + (g == top ? " at " + g.transform.position : "") + (shown == "" ? "" : " " + shown));
+			Console.WriteLine(path + (g == top ? " at " + g.transform.position + " turned " + g.transform.rotation.eulerAngles : "") + (shown == "" ? "" : " " + shown));
 		}
 	}
 }

@@ -20,6 +20,9 @@ static partial class Scenes
 		case "Store":
 			Store();
 			break;
+		default:
+			Driving();
+			break;
 		}
 	}
 
@@ -27,7 +30,7 @@ static partial class Scenes
 	{
 		GameObject g = new GameObject(name);
 		if (parent != null)
-			g.transform.parent = parent.transform;
+			g.transform.Attach(parent.transform);
 		g.SetActive(active);
 		return g;
 	}
@@ -35,6 +38,12 @@ static partial class Scenes
 	static T Add<T> (string name, GameObject parent = null, bool active = true) where T : Component, new()
 	{
 		return Make(name, parent, active).AddComponent<T>();
+	}
+
+	static GameObject At (GameObject g, float x, float y, float z)
+	{
+		g.transform.localPosition = new Vector3(x, y, z);
+		return g;
 	}
 
 	static UILabel Label (string name, GameObject parent, string text = "")

@@ -152,7 +152,7 @@ namespace UnityEngine
 
 		static float Degrees (float radians)
 		{
-			float d = (float)Math.Round(radians * Mathf.Rad2Deg, 4) % 360f;
+			float d = (float)Math.Round(radians * Mathf.Rad2Deg, 4) % 360f + 0f;
 			return d < 0 ? d + 360f : d;
 		}
 

@@ -27,11 +27,32 @@ public class UIPanel : MonoBehaviour
 public class UISlider : MonoBehaviour
 {
 	public float value = 1f;
+
+	// Dragging the thumb along a slider 100 pixels long.
+	void OnDrag (Vector2 delta)
+	{
+		value = Mathf.Clamp(value + delta.x / 100f, 0f, 1f);
+	}
+
+	internal override string Describe ()
+	{
+		return "slider " + value;
+	}
 }
 
 public class UIToggle : MonoBehaviour
 {
 	public bool value = true;
+
+	void OnClick ()
+	{
+		value = !value;
+	}
+
+	internal override string Describe ()
+	{
+		return "toggle " + (value ? "on" : "off");
+	}
 }
 
 public class UITexture : MonoBehaviour

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 // The stand-in's state is shared, so the tests run one at a time.
@@ -36,6 +37,15 @@ class Game : TextReader
 			Console.SetOut(console);
 		}
 		return game.printed.ToArray();
+	}
+
+	// A mission of Jungle played from its help panel through the countdown, with the saved controls;
+	// [0] is all of that.
+	public static string[] Drive (params string[] commands)
+	{
+		string[] start = { "prefs Mission 1", "prefs InputSet 1", "load Jungle", "send GameManager CloseHElpPanel", "wait 4" };
+		string[] o = Play(start.Concat(commands).ToArray());
+		return new[] { string.Concat(o.Take(start.Length + 1)) }.Concat(o.Skip(start.Length + 1)).ToArray();
 	}
 
 	public override string ReadLine ()

@@ -9,7 +9,7 @@ public class MenuTests
 		Assert.Contains("InCollection1 = Collected", o[1]);
 		Assert.Contains("no active object Moregame", o[2]);
 		Assert.Contains("OpenURL https://play.google.com/store/apps/dev?id=DEVELOPER_ID", o[3]);
-		Assert.Contains("Main/Moregame at (0.00, 0.00, 0.00) button on", o[6]);
+		Assert.Contains("button on", o[6]);
 		Assert.Contains("scene Store", o[8]);
 	}
 

@@ -236,6 +236,7 @@ public class GameManager : MonoBehaviour
     {
         ParkingBtn.SetActive(false);
         Paused = true;
+        ReasonMissionFail.text = reason;
         S.Play_GameLose();
         EnableDisable(false);
         IntroCamera.SetActive(true);

@@ -61,5 +61,9 @@ public class Sounds : MonoBehaviour
 	
 	public void Play_GameLose ()
 	{
+		if (PlayerPrefs.GetInt("Sound", 1) == 1)
+		{
+			AudioSource.PlayClipAtPoint(GameLose, Camera.main.transform.position);
+		}
 	}
 }

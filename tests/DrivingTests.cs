@@ -41,7 +41,16 @@ public class DrivingTests
 		Assert.Contains("\"00:15:00\"", o[3]);
 		Assert.Contains("\"00:03:00\"", o[6]);
 		Assert.Contains("no active object LosePanel", o[9]);
-		Assert.Contains("UI/LosePanel at", o[11]);
+		Assert.Contains("LosePanel/Reason \"Time Out\"", o[11]);
+		Assert.Contains("Play GameLose", o[10]);
+	}
+
+	[Fact]
+	public void LosingIsSilentWithSoundOff ()
+	{
+		string[] o = Game.Play("prefs Sound 0", "prefs Mission 1", "load Jungle", "send EnemyGoal OnCollisionEnter EnemyCar", "show Reason");
+		Assert.DoesNotContain("Play", o[4]);
+		Assert.Contains("\"Criminal Has ran away\"", o[5]);
 	}
 
 	[Fact]
@@ -142,8 +151,14 @@ public class DrivingTests
 		Assert.Contains("Life3 texture RGBA(1.000, 1.000, 1.000, 1.000)", o[3]);
 		Assert.Contains("bar 9/10", o[5]);
 		Assert.Contains("Life1 texture RGBA(1.000, 1.000, 1.000, 1.000)", o[7]);
-		foreach (int shown in new[] { 8, 20, 23, 29 })
-			Assert.Contains("UI/LosePanel at", o[shown]);
+		string[] reasons = { "You Crashed!", "Car Crashed", "Civilian Casuality", "Car Blasted" };
+		int[] shown = { 8, 20, 23, 29 };
+		for (int i = 0; i < shown.Length; i++)
+		{
+			Assert.Contains("UI/LosePanel at", o[shown[i]]);
+			Assert.Contains("LosePanel/Reason \"" + reasons[i] + "\"", o[shown[i]]);
+		}
+		Assert.Contains("Play GameLose", o[6]);
 		Assert.Contains("no active object LosePanel", o[27]);
 		Assert.Contains("scene Store", o[31]);
 	}

@@ -282,6 +282,7 @@ public class GameManager : MonoBehaviour
         }
         Gear = "N";
         ScoreUpdate();
+        GT.GameWin(Scores);
         Paused = true;
         EnableDisable(false);
         MH.SetNextMission();

@@ -73,6 +73,7 @@ public class GameTimer : MonoBehaviour
     {
         if (GameManager.Paused == true) return;
 
+        CurrentTime = Time.time - startTime;
         timer -= Time.deltaTime;
         
         float minutes = Mathf.Floor(timer / 60);

@@ -131,12 +131,26 @@ public class DrivingTests
 		Assert.Contains("TotalCash = 150", o[8]);
 		Assert.Contains("UI/WinPanel", o[9]);
 		Assert.Contains("RateUsManager/RateUsWindows", o[9]);
+		Assert.Contains("WinPanel/Score \"5395\"", o[9]);
+		Assert.Contains("WinPanel/Time \"00:00:01\"", o[9]);
+		Assert.Contains("BestTime = 0.5", o[8]);
 		Assert.DoesNotContain("HUD/Pause", o[9]);
 		Assert.Contains("Mission = 4", o[11]);
 		Assert.Contains("Mission \"4\"", o[12]);
 		string replay = Game.Play("prefs Mission 1", "prefs MissionWon 5", "load Jungle", "send GameManager ParekedSuccesfully", "prefs")[5];
 		Assert.Contains("MissionWon = 5", replay);
 		Assert.DoesNotContain("Ach", replay);
+	}
+
+	[Fact]
+	public void OnlyAFasterWinReplacesTheBestTime ()
+	{
+		string[] o = Game.Play("prefs Mission 1", "prefs BestTime 20", "load Jungle", "send GameManager CloseHElpPanel", "wait 14", "send GameManager ParekedSuccesfully", "prefs",
+			"send GameManager Restart", "send GameManager CloseHElpPanel", "wait 24", "send GameManager ParekedSuccesfully", "show WinPanel", "prefs");
+		Assert.Contains("BestTime = 10.5", o[7]);
+		Assert.Contains("WinPanel/Time \"00:00:21\"", o[12]);
+		Assert.Contains("WinPanel/BestTime \"00:00:11\"", o[12]);
+		Assert.Contains("BestTime = 10.5", o[13]);
 	}
 
 	[Fact]

@@ -87,6 +87,11 @@ public class GameTimer : MonoBehaviour
 
     public void INCTimer()
     {
+        CPNumber++;
+        if (CPNumber == TotalCPs)
+        {
+            GM.WinGame();
+        }
     }
     public void GameWin(int scores)
     {

@@ -20,7 +20,7 @@ public class WrongWay : MonoBehaviour {
 		if(MyNumber == 1)
 		{
 			canDo = true;
-			ActiveCar = GM.GetActiveCar().transform;
+			ActiveCar = GM.GetActiveCar().transform.FindChild("Car");
 			PrevPos = ActiveCar.position - transform.position;
 			distance = PrevPos.magnitude;
 			DA.Rotate(transform);
@@ -30,7 +30,7 @@ public class WrongWay : MonoBehaviour {
 	public void MeasureInitialDiatance()
 	{
 		canDo = true;
-		ActiveCar = GM.GetActiveCar().transform;
+		ActiveCar = GM.GetActiveCar().transform.FindChild("Car");
 		PrevPos = ActiveCar.position - transform.position;
 		distance = PrevPos.magnitude;
 		DA.Rotate(transform);

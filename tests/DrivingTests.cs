@@ -224,13 +224,24 @@ public class DrivingTests
 	public void CheckpointsBlinkAndShowTheNextWhenPassed ()
 	{
 		string[] o = Game.Drive("show CheckPoints", "wait 0.5", "show CheckPoints", "send CheckPoints/1 OnTriggerEnter EnemyCar", "show CheckPoints",
-			"send CheckPoints/1 OnTriggerEnter Car", "show CheckPoints", "wait 0.1", "show ArrowHolder");
+			"send CheckPoints/1 OnTriggerEnter Car", "show CheckPoints", "wait 0.1", "show ArrowHolder", "send CheckPoints/2 OnTriggerEnter Car", "show WinPanel",
+			"send CheckPoints/3 OnTriggerEnter Car", "show WinPanel");
 		Assert.Contains("CheckPoints/1/0", o[1] + o[3]);
 		Assert.Contains("CheckPoints/1/1", o[1] + o[3]);
 		Assert.Contains("CheckPoints/1", o[5]);
 		Assert.DoesNotContain("CheckPoints/1", o[7]);
 		Assert.Contains("CheckPoints/2", o[7]);
 		Assert.Contains("ArrowHolder at (0.00, 2.00, 0.00)", o[9]);
+		Assert.Contains("no active object WinPanel", o[11]);
+		Assert.Contains("UI/WinPanel at", o[13]);
+	}
+
+	[Fact]
+	public void WayTellsWhetherTheCarNearsTheCheckpoint ()
+	{
+		string[] o = Game.Drive("send Gear Forward", "send Race OnPress true", "wait 1.1", "show Way", "send SteeringWheel OnPress true", "send SteeringWheel OnDrag 180,0", "wait 3", "show Way");
+		Assert.Contains("\"RightWay\"", o[4]);
+		Assert.Contains("\"WrongWay\"", o[8]);
 	}
 
 	[Fact]

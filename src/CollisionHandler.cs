@@ -19,6 +19,11 @@ public class CollisionHandler : MonoBehaviour
     void OnCollisionEnter(Collision Coll)
     {
         Debug.Log("hit: " + Coll.transform.name);
+        if (Coll.transform.root.name.Contains("Enemy") && once)
+        {
+            once = false;
+            Coll.transform.root.GetComponent<EnemyHealth>().DecStrength();
+        }
         if (Coll.transform.tag == "Passenger")
         {
             GM.Endgame("Civilian Casuality");

@@ -209,6 +209,28 @@ public class DrivingTests
 	}
 
 	[Fact]
+	public void RammingTheEnemyDownBlowsItUpAndWins ()
+	{
+		string[] ram = { "send Car OnCollisionEnter EnemyCar", "send Car OnCollisionExit EnemyCar" };
+		string[] o = Game.Drive(ram.Concat(ram).Concat(new[] { "show EnemyBar", "show WinPanel" }).Concat(ram).Concat(new[] { "show", "wait 5.1", "show EnemyCar" }).ToArray());
+		Assert.Contains("bar 1/3", o[5]);
+		Assert.Contains("no active object WinPanel", o[6]);
+		Assert.Contains("Play Crash", o[7]);
+		Assert.Contains("bar 0/3", o[9]);
+		Assert.Contains("EnemyCar/Explosion(Clone) emit on", o[9]);
+		Assert.Contains("UI/WinPanel", o[9]);
+		Assert.Contains("no active object EnemyCar", o[11]);
+	}
+
+	[Fact]
+	public void AnEnemyContactCountsOnceUntilItEnds ()
+	{
+		string[] o = Game.Drive("send Car OnCollisionEnter EnemyCar", "send Car OnCollisionEnter EnemyCar", "show EnemyBar", "send Car OnCollisionExit EnemyCar", "send Car OnCollisionEnter EnemyCar", "show EnemyBar");
+		Assert.Contains("bar 2/3", o[3]);
+		Assert.Contains("bar 1/3", o[6]);
+	}
+
+	[Fact]
 	public void EnemyReachingItsGoalLosesAndSoloHidesEnemies ()
 	{
 		string[] o = Game.Drive("send EnemyGoal OnCollisionEnter Car", "show LosePanel", "send EnemyGoal OnCollisionEnter EnemyCar", "show LosePanel");

@@ -280,6 +280,11 @@ public class GameManager : MonoBehaviour
                 PlayerPrefs.SetInt("Ach5", 1);
             }
         }
+        string trackMissions = Application.loadedLevelName == "Jungle" ? "Levels1Missions" : Application.loadedLevelName == "Snow" ? "Levels2Missions" : null;
+        if (trackMissions != null && PlayerPrefs.GetInt(trackMissions, 1) < PlayerPrefs.GetInt("Mission", 1) + 1)
+        {
+            PlayerPrefs.SetInt(trackMissions, PlayerPrefs.GetInt("Mission", 1) + 1);
+        }
         Gear = "N";
         ScoreUpdate();
         GT.GameWin(Scores);

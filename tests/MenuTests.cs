@@ -113,4 +113,24 @@ public class MenuTests
 		Assert.Contains("Missions2/1 button on", o[7]);
 		Assert.DoesNotContain("Lock", o[7]);
 	}
+
+	[Fact]
+	public void WinningAJungleMissionUnlocksTheNextCardOfTrackOne ()
+	{
+		string[] o = Game.Play("load Tracks", "send TracksManager Mission1Track1", "send GameManager CloseHElpPanel", "wait 4", "send GameManager ParekedSuccesfully",
+			"send GameManager MainMenu", "send StoreMenu NextLevel", "send TracksManager Track1", "show Missions1", "prefs");
+		Assert.Contains("Missions1/2 button on", o[9]);
+		Assert.DoesNotContain("Missions1/2/Lock", o[9]);
+		Assert.Contains("Missions1/3/Lock", o[9]);
+		Assert.Contains("Missions1/3 button off", o[9]);
+		Assert.Contains("Levels1Missions = 2", o[10]);
+		Assert.DoesNotContain("Levels2Missions", o[10]);
+	}
+
+	[Fact]
+	public void ALowerWinLeavesTrackProgress ()
+	{
+		string[] o = Game.Play("prefs Levels2Missions 4", "prefs Mission 2", "load Snow", "send GameManager ParekedSuccesfully", "prefs");
+		Assert.Contains("Levels2Missions = 4", o[5]);
+	}
 }

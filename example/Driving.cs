@@ -68,6 +68,11 @@ static partial class Scenes
 		options.RaceBtn = Add<UIButton>("Race", options.HUD, false).gameObject;
 		options.NoGear = Make("NoGear", options.HUD, false);
 		options.Navigators = new[] { Add<UIButton>("Left", options.HUD, false).gameObject, Add<UIButton>("Right", options.HUD, false).gameObject };
+		ParticleManagement particles = Add<ParticleManagement>("ParticleManagement");
+		particles.GM = gm;
+		particles.brakePos = new GameObject[2];
+		particles.NormParticle = particles.brakeParticle = Add<ParticleEmitter>("WheelParticle").gameObject;
+		Engine.MakeAsset(particles.NormParticle);
 		GameObject[] pedals = { options.RaceBtn, Add<UIButton>("For", options.NoGear).gameObject, Add<UIButton>("Rev", options.NoGear).gameObject,
 			gm.HudElements[5], options.Navigators[0], options.Navigators[1], gm.HudElements[6], options.Gear };
 		foreach (GameObject pedal in pedals)
@@ -75,6 +80,7 @@ static partial class Scenes
 			InputButtons buttons = pedal.AddComponent<InputButtons>();
 			buttons.GM = gm;
 			buttons.S = sounds;
+			buttons.PM = particles;
 		}
 		options.Gear.GetComponent<InputButtons>().GBtn = Make("Knob", options.Gear).transform;
 		SteeringWheel wheel = Add<SteeringWheel>("SteeringWheel", options.HUD, false);
@@ -181,11 +187,6 @@ static partial class Scenes
 		Add<CarObstacleCollider>("Obstacle").CrashSound = Asset<AudioClip>("CrashSound");
 		Add<ScoreImplementation>("Coin").gameObject.AddComponent<BoxCollider>();
 
-		ParticleManagement particles = Add<ParticleManagement>("ParticleManagement");
-		particles.GM = gm;
-		particles.brakePos = new GameObject[2];
-		particles.NormParticle = particles.brakeParticle = Add<ParticleEmitter>("WheelParticle").gameObject;
-		Engine.MakeAsset(particles.NormParticle);
 
 		RateUsManager rating = Add<RateUsManager>("RateUsManager");
 		rating.rateUsURL = "https://play.google.com/store/apps/details?id=com.example.app";

@@ -91,6 +91,25 @@ public class DrivingTests
 	}
 
 	[Fact]
+	public void BrakingFastStartsTheWheelParticlesForThreeSeconds ()
+	{
+		string[] o = Game.Drive("send Gear Forward", "send Race OnPress true", "wait 1.5", "send Break OnPress true", "show Car/WheelParticle", "wait 2.9", "show Car/WheelParticle",
+			"wait 0.2", "show Car/WheelParticle");
+		Assert.Contains("emit on", o[5]);
+		Assert.Contains("emit on", o[7]);
+		Assert.Contains("emit off", o[9]);
+	}
+
+	[Fact]
+	public void BrakingOrTurningSlowlyStartsNoParticles ()
+	{
+		string[] o = Game.Play("prefs Mission 1", "prefs InputSet 1", "prefs INPUT 3", "load Jungle", "send GameManager CloseHElpPanel", "wait 4", "send Gear Forward",
+			"send Race OnPress true", "wait 1.5", "send Left OnPress true", "show Car/WheelParticle", "send Race OnPress false", "wait 2", "send Break OnPress true", "show Car/WheelParticle");
+		Assert.Contains("emit off", o[11]);
+		Assert.Contains("emit off", o[15]);
+	}
+
+	[Fact]
 	public void CamerasCycleMirrorsToggleAndTheIntroOrbits ()
 	{
 		string[] o = Game.Play("prefs Mission 1", "load Jungle", "show IntroCamera", "wait 1", "show IntroCamera", "send GameManager CloseHElpPanel", "wait 4",

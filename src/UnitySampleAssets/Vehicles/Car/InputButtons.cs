@@ -11,6 +11,7 @@ namespace UnitySampleAssets.Vehicles.Car
 		private float 				h;
 		private float 				v;
 		public Sounds 				S;
+		public ParticleManagement	PM;
 		public bool					RESET;
 		public Transform							GBtn;
 		
@@ -105,6 +106,7 @@ namespace UnitySampleAssets.Vehicles.Car
 					if (once)
 					{
 						once = false;
+						PM.BrakeParticles();
 					}
 
 					if (GM.Gear == "F")
@@ -133,6 +135,7 @@ namespace UnitySampleAssets.Vehicles.Car
 					if (once)
 					{
 						once = false;
+						PM.BrakeParticles(true);
 					}
 					
 					car.Horizontal(-1);
@@ -150,6 +153,7 @@ namespace UnitySampleAssets.Vehicles.Car
 					if (once)
 					{
 						once = false;
+						PM.BrakeParticles(true);
 					}
 					
 					car.Horizontal(1);

@@ -213,8 +213,6 @@ namespace UnityEngine
 			}
 			else if (obj is GameObject g && !g.destroyed)
 			{
-				g.transform.Attach(null);
-				Roots.Remove(g);
 				List<GameObject> list = new List<GameObject>();
 				Collect(g.transform, list);
 				foreach (GameObject o in list)
@@ -222,6 +220,7 @@ namespace UnityEngine
 					o.destroyed = true;
 					o.components.ForEach(c => c.destroyed = true);
 				}
+				g.transform.Attach(null);
 			}
 			else if (obj is Component c)
 			{

@@ -152,7 +152,6 @@ namespace UnityEngine
 		internal static void Frame ()
 		{
 			Frames++;
-			StartAll();
 			foreach (string message in new[] { "FixedUpdate", "Update" })
 				foreach (MonoBehaviour b in Behaviours())
 					if (b.started && Live(b))

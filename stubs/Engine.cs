@@ -180,7 +180,8 @@ namespace UnityEngine
 		{
 			if (Pending >= 0)
 				Load(Pending);
-			StartAll();
+			else
+				StartAll();
 		}
 
 		internal static void Load (int index)

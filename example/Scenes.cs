@@ -126,15 +126,16 @@ static partial class Scenes
 		tracks.PT2 = Make("Prev", tracks.MissionsPanel2, false);
 	}
 
-	// Five mission cards, each locked until ButtonLock lets it go.
+	// Five mission cards: the first is open, the rest locked until ButtonLock lets them go.
 	static GameObject[] Cards (string name, GameObject panel)
 	{
 		GameObject parent = Make(name, panel);
 		return Enumerable.Range(1, 5).Select(i =>
 		{
-			GameObject card = Add<ButtonLock>("" + i, parent).gameObject;
-			card.AddComponent<UIButton>().enabled = false;
-			Make("Lock", card);
+			GameObject card = i == 1 ? Make("1", parent) : Add<ButtonLock>("" + i, parent).gameObject;
+			card.AddComponent<UIButton>().enabled = i == 1;
+			if (i > 1)
+				Make("Lock", card);
 			return card;
 		}).ToArray();
 	}

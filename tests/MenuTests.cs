@@ -104,14 +104,19 @@ public class MenuTests
 	[Fact]
 	public void CardLocksFollowSavedProgress ()
 	{
-		string[] o = Game.Play("prefs Levels1Missions 3", "load Tracks", "send TracksManager Track1", "show Missions1", "prefs Levels 2", "send TracksManager Track2", "show Missions2");
-		Assert.Contains("Missions1/2 button on", o[4]);
-		Assert.Contains("Missions1/3 button on", o[4]);
-		Assert.Contains("Missions1/4 button off", o[4]);
-		Assert.Contains("Missions1/4/Lock", o[4]);
-		Assert.DoesNotContain("Missions1/3/Lock", o[4]);
-		Assert.Contains("Missions2/1 button on", o[7]);
-		Assert.DoesNotContain("Lock", o[7]);
+		string[] o = Game.Play("load Tracks", "send TracksManager Track1", "show Missions1", "prefs Levels1Missions 3", "load Tracks", "send TracksManager Track1", "show Missions1",
+			"prefs Levels 2", "send TracksManager Track2", "show Missions2");
+		Assert.Contains("Missions1/1 button on", o[3]);
+		Assert.DoesNotContain("Missions1/1/Lock", o[3]);
+		Assert.Contains("Missions1/2 button off", o[3]);
+		Assert.Contains("Missions1/2/Lock", o[3]);
+		Assert.Contains("Missions1/2 button on", o[7]);
+		Assert.Contains("Missions1/3 button on", o[7]);
+		Assert.Contains("Missions1/4 button off", o[7]);
+		Assert.Contains("Missions1/4/Lock", o[7]);
+		Assert.DoesNotContain("Missions1/3/Lock", o[7]);
+		Assert.Contains("Missions2/1 button on", o[10]);
+		Assert.DoesNotContain("Lock", o[10]);
 	}
 
 	[Fact]

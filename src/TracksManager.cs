@@ -33,8 +33,10 @@ public class TracksManager : MonoBehaviour {
 	public void Track1()
 	{
 		// Resets paging so the first card sits at the centre and the rest are parked 850 to the
-		// right, where the slide tweens expect them.
+		// right, where the slide tweens expect them, with the arrows as they are on the first card.
 		t1 = 0;
+		PT1.SetActive(false);
+		NT1.SetActive(true);
 		T1Missions[t1].transform.localPosition = new Vector3(0,0,0);
 
 		for(int i=1;i<T1Missions.Length;i++)
@@ -144,6 +146,8 @@ public class TracksManager : MonoBehaviour {
 		}
 		// This point is reached only once "Levels" is 2 or more.
 		t2 = 0;
+		PT2.SetActive(false);
+		NT2.SetActive(true);
 		T2Missions[t2].transform.localPosition = new Vector3(0,0,0);
 		
 		for(int i=1;i<T2Missions.Length;i++)

@@ -62,32 +62,35 @@ public class MenuTests
 		string[] o = Game.Play("load Tracks", "send TracksManager Track1", "show MissionsPanel1", "send TracksManager NextTrack1", "wait 0.4", "show Missions1/1", "show MissionsPanel1",
 			"send TracksManager NextTrack1", "send TracksManager NextTrack1", "send TracksManager NextTrack1", "wait 0.4", "show MissionsPanel1",
 			"send TracksManager PrevTrack1", "send TracksManager PrevTrack1", "send TracksManager PrevTrack1", "send TracksManager PrevTrack1", "wait 0.4", "show MissionsPanel1",
-			"send TracksManager Mission4Track1", "prefs", "show");
+			"send TracksManager NextTrack1", "send TracksManager BackToMainPanel", "send TracksManager Track1", "show MissionsPanel1", "send TracksManager Mission4Track1", "prefs", "show");
 		Assert.DoesNotContain("Prev", o[3]);
 		Assert.Contains("Missions1/1 at (-850.00, 0.00, 0.00)", o[6]);
 		Assert.Contains("MissionsPanel1/Prev", o[7]);
 		Assert.DoesNotContain("MissionsPanel1/Next", o[12]);
 		Assert.Contains("MissionsPanel1/Next", o[18]);
 		Assert.DoesNotContain("Prev", o[18]);
-		Assert.Contains("Mission = 4", o[20]);
-		Assert.Contains("scene Jungle", o[21]);
+		Assert.DoesNotContain("Prev", o[22]);
+		Assert.Contains("Mission = 4", o[24]);
+		Assert.Contains("scene Jungle", o[25]);
 	}
 
 	[Fact]
 	public void TrackTwoUnlocksForCashThenLoadsSnow ()
 	{
 		string[] o = Game.Play("load Tracks", "prefs TotalCash 999", "send TracksManager Track2", "show TracksManager", "prefs TotalCash 1500", "send TracksManager Track2", "show TracksManager",
-			"send TracksManager Track2", "send TracksManager NextTrack2", "wait 0.4", "show Missions2/2", "send TracksManager Mission2Track2", "prefs", "show");
+			"send TracksManager Track2", "send TracksManager NextTrack2", "wait 0.4", "show Missions2/2",
+			"send TracksManager BackToMainPanel", "send TracksManager Track2", "show MissionsPanel2", "send TracksManager Mission2Track2", "prefs", "show");
 		Assert.Contains("Notification/Text \"Less Cash\"", o[4]);
 		Assert.Contains("LockLevel2", o[4]);
 		Assert.Contains("Notification/Text \"Unlocked\"", o[7]);
 		Assert.DoesNotContain("LockLevel2", o[7]);
 		Assert.DoesNotContain("MissionsPanel2", o[7]);
 		Assert.Contains("Missions2/2 at (0.00, 0.00, 0.00)", o[11]);
-		Assert.Contains("Levels = 2", o[13]);
-		Assert.Contains("Mission = 2", o[13]);
-		Assert.Contains("TotalCash = 500", o[13]);
-		Assert.Contains("scene Snow", o[14]);
+		Assert.DoesNotContain("Prev", o[14]);
+		Assert.Contains("Levels = 2", o[16]);
+		Assert.Contains("Mission = 2", o[16]);
+		Assert.Contains("TotalCash = 500", o[16]);
+		Assert.Contains("scene Snow", o[17]);
 	}
 
 	[Fact]

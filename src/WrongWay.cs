@@ -78,13 +78,17 @@ public class WrongWay : MonoBehaviour {
 		{
 			Debug.Log("Entered in:  "+MyNumber);
 			canDo = false;
-			// Stops every sibling, then hands measuring to the sibling named MyNumber + 1. Every
-			// child must carry a WrongWay.
+			// Stops every sibling, then hands measuring to the sibling named MyNumber + 1, if there is
+			// one: the last checkpoint has none. Every child must carry a WrongWay.
 			foreach(Transform child in transform.parent)
 			{
 				child.GetComponent<WrongWay>().DontMeasureDiatance();
 			}
-			transform.parent.FindChild("" + (MyNumber + 1)).GetComponent<WrongWay>().MeasureInitialDiatance();
+			Transform next = transform.parent.FindChild("" + (MyNumber + 1));
+			if(next != null)
+			{
+				next.GetComponent<WrongWay>().MeasureInitialDiatance();
+			}
 		}
 	}
 }

@@ -274,6 +274,7 @@ public class DrivingTests
 		Assert.Contains("CheckPoints/2", o[7]);
 		Assert.Contains("ArrowHolder at (0.00, 2.00, 0.00)", o[9]);
 		Assert.Contains("no active object WinPanel", o[11]);
+		Assert.DoesNotContain("Exception", o[12]);
 		Assert.Contains("UI/WinPanel at", o[13]);
 	}
 

@@ -122,7 +122,6 @@ public class GameManager : MonoBehaviour
         ScoreUpdate();
         if (EnemiesKilled == EnemyCarsToDisplay.Length)
         {
-            ScoreUpdate();
             WinGame();
         }
     }
@@ -187,7 +186,7 @@ public class GameManager : MonoBehaviour
         int prev = PlayerPrefs.GetInt("TotalCash", 0);
         prev += 50;
         PlayerPrefs.SetInt("TotalCash", prev);
-        MainScore.text = "" + Scores;
+        MainScore.text = "" + prev;
     }
 
     public void PauseGame()
@@ -319,7 +318,7 @@ public class GameManager : MonoBehaviour
 
         foreach (GameObject B in BackMirror)
         {
-            B.SetActive(true);
+            B.SetActive(val);
         }
 
         if (PlayerPrefs.GetInt("CarCamera",0) == CarCameras.Length - 1)

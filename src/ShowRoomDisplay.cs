@@ -11,12 +11,12 @@ public class ShowRoomDisplay : MonoBehaviour
 	// Use this for initialization
 	void Awake ()
 	{
-		int indd = PlayerPrefs.GetInt("MyColour", 0);
+		ind = PlayerPrefs.GetInt("MyColour", 0);
 
 		foreach (Transform G in transform.FindChild("Body").transform)
 		{
 			if (!G.name.Contains("wheel"))
-				G.transform.GetComponent<Renderer>().material = MyTexts[indd];
+				G.transform.GetComponent<Renderer>().material = MyTexts[ind];
 		}
 	}
 	

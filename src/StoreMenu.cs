@@ -28,6 +28,7 @@ public class StoreMenu : MonoBehaviour {
 		string ss = "InCollection1";
 		PlayerPrefs.SetString(ss,"Collected");
 		ActiveCar = CarsToDisplay[0];
+		colourInd = PlayerPrefs.GetInt("MyColour", 0);
 		AudioSource.PlayClipAtPoint(MainSound,Camera.main.transform.position);
 		TotalPrice.text = "" + PlayerPrefs.GetInt("TotalCash", 0).ToString("F0");
 		setLockNText();

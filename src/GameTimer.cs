@@ -97,10 +97,10 @@ public class GameTimer : MonoBehaviour
     {
         Scores = timer * 10;
         ScoreWin.text = Scores.ToString("F0");
-        float minutes = Mathf.Floor(CurrentTime / 3600);
-        float hours = Mathf.Floor(CurrentTime / 60);
+        float hours = Mathf.Floor(CurrentTime / 3600);
+        float minutes = Mathf.Floor(CurrentTime / 60);
         float seconds = CurrentTime % 60;
-        TimerWin.text = string.Format("{0:00}:{1:00}:{2:00}", minutes, hours, seconds);
+        TimerWin.text = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 
 
         float BestTime = PlayerPrefs.GetFloat("BestTime",0);
@@ -110,10 +110,10 @@ public class GameTimer : MonoBehaviour
             BestTime = CurrentTime;
         }
 
-        minutes = Mathf.Floor(BestTime / 3600);
-        hours = Mathf.Floor(BestTime / 60);
+        hours = Mathf.Floor(BestTime / 3600);
+        minutes = Mathf.Floor(BestTime / 60);
         seconds = BestTime % 60;
-        TimerBestWin.text = string.Format("{0:00}:{1:00}:{2:00}", minutes, hours, seconds);
+        TimerBestWin.text = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
     }
     public int TotalCP()
     {

@@ -17,10 +17,10 @@ public class Notification : MonoBehaviour
 	
 	}
 
-	public void MyText (string abc)
+	public void MyText (string text)
 	{
 		this.gameObject.SetActive(true);
-		MyLabel.text = abc;
+		MyLabel.text = text;
 		Move = true;
 
 		Invoke("Disapear", 1f);

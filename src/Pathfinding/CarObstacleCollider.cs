@@ -6,7 +6,7 @@ public class CarObstacleCollider : MonoBehaviour {
 
     public GameManager GM;
     public AudioClip CrashSound;
-    int collisiontimer;
+    int collisionCount;
 	void Start () 
     {
         GM = GameObject.Find("GameManager").GetComponent<GameManager>();
@@ -21,14 +21,14 @@ public class CarObstacleCollider : MonoBehaviour {
     {
         AudioSource.PlayClipAtPoint(CrashSound, Camera.main.transform.position);
 
-        collisiontimer++;
-        if (collisiontimer <= 2)
+        collisionCount++;
+        if (collisionCount <= 2)
         {
-            GM.ReduceLife(collisiontimer - 1);
+            GM.ReduceLife(collisionCount - 1);
         }
         else
         {
-            collisiontimer = 0;
+            collisionCount = 0;
             GM.ResetLives();
             GM.Gear = "N";
             GM.Endgame("You Crashed!");

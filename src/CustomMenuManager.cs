@@ -7,8 +7,7 @@ public class CustomMenuManager : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		string OpenKey = "InCollection" + 1;
-		PlayerPrefs.SetString(OpenKey, "Collected");
+		PlayerPrefs.SetString("InCollection1", "Collected");
 	}
 
 	// Update is called once per frame

@@ -36,10 +36,9 @@ public class GameManager : MonoBehaviour
     public GameObject BlastParticles;
     void Awake()
     {
-        string thecar = PlayerPrefs.GetString("SelectedCar", "1");
-        int theintcar = int.Parse(thecar);
-        CarsToDisplay[theintcar - 1].SetActive(true);
-        ActiveCar = CarsToDisplay[theintcar - 1];
+        int carNumber = int.Parse(PlayerPrefs.GetString("SelectedCar", "1"));
+        CarsToDisplay[carNumber - 1].SetActive(true);
+        ActiveCar = CarsToDisplay[carNumber - 1];
         Paused = true;
         int I = PlayerPrefs.GetInt("CarCamera", 0);
         CarCameras[I].SetActive(true);

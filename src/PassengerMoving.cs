@@ -16,7 +16,7 @@ public class PassengerMoving : MonoBehaviour
 	{
 		if (MoveNow && transform.position != Target)
 		{
-			transform.position = Vector3.Lerp(new Vector3(transform.position.x, transform.position.y, transform.position.z), Target, Time.deltaTime);
+			transform.position = Vector3.Lerp(transform.position, Target, Time.deltaTime);
 		}
 		else
 		{

@@ -49,8 +49,7 @@ public class Sounds : MonoBehaviour
 	
 	public void StopAllAudios ()
 	{
-		AudioSource A = GetComponent<AudioSource>();
-		A.clip = null;
+		GetComponent<AudioSource>().clip = null;
 	}
 	
 	public void Play_Engine ()

@@ -25,8 +25,7 @@ public class StoreMenu : MonoBehaviour {
 		
 		// Written on every start, so the key "InCollection1" always counts as owned, because
 		// setLockNText treats any non-empty value as owned.
-		string ss = "InCollection1";
-		PlayerPrefs.SetString(ss,"Collected");
+		PlayerPrefs.SetString("InCollection1","Collected");
 		ActiveCar = CarsToDisplay[0];
 		colourInd = PlayerPrefs.GetInt("MyColour", 0);
 		AudioSource.PlayClipAtPoint(MainSound,Camera.main.transform.position);
@@ -57,8 +56,7 @@ public class StoreMenu : MonoBehaviour {
 	{
 		// The key is built from the car object's name, the same way setLockNText builds it, so
 		// renaming a car object changes which saved entry it reads.
-		string ss = "InCollection"+ActiveCar.name;
-		selectedCarForPurchase = ss;
+		selectedCarForPurchase = "InCollection"+ActiveCar.name;
 		// Buys only when saved cash covers the price. For example, 1500 cash and a price of 1000
 		// leaves 500.
 		if(PlayerPrefs.GetInt("TotalCash", 0) >= ActiveCar.GetComponent<ShowRoomDisplay>().MyPrice)
@@ -93,9 +91,9 @@ public class StoreMenu : MonoBehaviour {
 
 	void setLockNText()
 	{
-		string ss = "InCollection"+ActiveCar.name;
+		string key = "InCollection"+ActiveCar.name;
 		// A missing or empty value means locked, and any stored text means owned.
-		if(PlayerPrefs.GetString(ss, string.Empty) == string.Empty)
+		if(PlayerPrefs.GetString(key, string.Empty) == string.Empty)
 		{
 			RaceBtn.enabled = false;
 			RaceBtn.transform.FindChild("Locked").gameObject.SetActive(true);

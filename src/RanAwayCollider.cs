@@ -17,12 +17,10 @@ public class RanAwayCollider : MonoBehaviour
 
 	void OnCollisionEnter (Collision Coll)
 	{
+		if (Coll.transform.root.name.Contains("Enemy"))
 		{
-			if (Coll.transform.root.name.Contains("Enemy"))
-			{
-				Debug.Log ("MissionFail");
-				GM.Endgame("Criminal Has ran away");
-			}
+			Debug.Log ("MissionFail");
+			GM.Endgame("Criminal Has ran away");
 		}
 	}
 }

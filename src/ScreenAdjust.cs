@@ -7,8 +7,6 @@ public class ScreenAdjust : MonoBehaviour
 	// Use this for initialization
 	void Awake ()
 	{
-		{
-			Cam.aspect = 960f/600f;
-		}
+		Cam.aspect = 960f/600f;
 	}
 }
